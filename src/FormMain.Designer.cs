@@ -18,6 +18,8 @@ namespace Event_Monitor
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // the live log is not in components, and Mono's finalizer can't close it later.
+                _eventLog.Dispose();
             }
             base.Dispose(disposing);
         }
