@@ -131,6 +131,7 @@ namespace Event_Monitor
 
 			_dataGridView.DataSource = _dv;
 			_dataGridView.RowsAdded += new DataGridViewRowsAddedEventHandler(_dataGridView_RowsAdded);
+			_dv.ListChanged += new ListChangedEventHandler(_dv_ListChanged);
 
 			// FillWeight takes the saved widths so that Fill mode keeps their ratio; 50, 120 and
 			// 400 share the width in those proportions.
@@ -183,6 +184,15 @@ namespace Event_Monitor
 			UpdateStatusBar();
 		}
 
+
+		// Mono's grid raises no RowsAdded for the rows of its bound view; the view's ListChanged,
+		// handled after the grid's own, follows each add, filter, sort and clear.
+		private void _dv_ListChanged(object sender, ListChangedEventArgs e)
+		{
+			ApplyHighlight(0, _dataGridView.Rows.Count);
+			UpdateStatusBar();
+		}
+
         // SO Thread
         protected void EventNameEventHandler(object source, EntryWrittenEventArgs e) 
         {            
@@ -203,8 +213,8 @@ namespace Event_Monitor
             }
             else
             {
-				// Adding to the bound table raises the grid's RowsAdded when the row passes the
-				// filter, which highlights it and refreshes the count.
+				// Adding to the bound table raises the view's ListChanged (on .NET also the grid's
+				// RowsAdded) when the row passes the filter, which highlights it and refreshes the count.
 				_dt.Rows.Add(e.Entry.Index, e.Entry.TimeGenerated, e.Entry.Message);
             }          
         }      
@@ -486,6 +496,8 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
 			ApplyFilter();
 
 			_dataGridView.DataSource = _dv;
+			_dv.ListChanged += new ListChangedEventHandler(_dv_ListChanged);
+			_dv_ListChanged(_dv, new ListChangedEventArgs(ListChangedType.Reset, -1));
 			ShowProgress(false);
 		}
 
