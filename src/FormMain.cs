@@ -133,16 +133,6 @@ namespace Event_Monitor
 			_dataGridView.RowsAdded += new DataGridViewRowsAddedEventHandler(_dataGridView_RowsAdded);
 			_dv.ListChanged += new ListChangedEventHandler(_dv_ListChanged);
 
-			// FillWeight takes the saved widths so that Fill mode keeps their ratio; 50, 120 and
-			// 400 share the width in those proportions.
-			_dataGridView.Columns["#"].Width = _frmSettings._col_1_width;
-			_dataGridView.Columns["#"].FillWeight = _frmSettings._col_1_width;
-			_dataGridView.Columns["Time"].Width = _frmSettings._col_2_width;
-			_dataGridView.Columns["Time"].FillWeight = _frmSettings._col_2_width;
-			_dataGridView.Columns["Message"].Width = _frmSettings._col_3_width;
-			_dataGridView.Columns["Message"].FillWeight = _frmSettings._col_3_width;
-			_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-
 			ShowProgress(true);
 			// RunWorkerAsync throws if the previous load is still running.
 			_asyncFillNewTable.RunWorkerAsync(_eventLog);
@@ -498,6 +488,18 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
 			_dataGridView.DataSource = _dv;
 			_dv.ListChanged += new ListChangedEventHandler(_dv_ListChanged);
 			_dv_ListChanged(_dv, new ListChangedEventArgs(ListChangedType.Reset, -1));
+
+			// Set on the loaded grid: Mono makes new columns whenever the grid is bound or shown.
+			// FillWeight takes the saved widths so that Fill mode keeps their ratio; 50, 120 and
+			// 400 share the width in those proportions.
+			_dataGridView.Columns["#"].Width = _frmSettings._col_1_width;
+			_dataGridView.Columns["#"].FillWeight = _frmSettings._col_1_width;
+			_dataGridView.Columns["Time"].Width = _frmSettings._col_2_width;
+			_dataGridView.Columns["Time"].FillWeight = _frmSettings._col_2_width;
+			_dataGridView.Columns["Message"].Width = _frmSettings._col_3_width;
+			_dataGridView.Columns["Message"].FillWeight = _frmSettings._col_3_width;
+			_dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+
 			ShowProgress(false);
 		}
 
