@@ -251,7 +251,9 @@ namespace Event_Monitor
 
         private void OnHelp(object sender, EventArgs e)
         {
-            SendKeys.Send("{F1}");
+            // F1 is this item's own shortcut, so a sent F1 comes back here instead of asking
+            // _helpProvider, which answers the form's HelpRequested.
+            OnHelpRequested(new HelpEventArgs(MousePosition));
         }
 
         private void OntestEvent(object sender, EventArgs e)
