@@ -111,9 +111,9 @@ namespace Event_Monitor.Tests
             Assert.False(Field<ToolStripProgressBar>(form, "_tStripProgressBar").Visible);
             Assert.Equal(new[] { "Application" }, Field<ToolStripMenuItem>(form, "_eLogsMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.EndsWith("Application", form.Text);
-            Assert.Equal("Count: 2", Field<ToolStripStatusLabel>(form, "_tStrip_Count").Text);
-            Assert.Equal("Filter: none", Field<ToolStripStatusLabel>(form, "_toolStripFilter").Text);
-            Assert.Equal("Highlight: none", Field<ToolStripStatusLabel>(form, "_tStripHighlight").Text);
+            Assert.Equal("Count: 2", Status(form, "_tStrip_Count"));
+            Assert.Equal("Filter: none", Status(form, "_toolStripFilter"));
+            Assert.Equal("Highlight: none", Status(form, "_tStripHighlight"));
         }
 
         [Fact]
