@@ -63,8 +63,7 @@ namespace Event_Monitor.Tests
         {
             FormMain form = new FormMain();
             form.Show();
-            PumpUntil(() => LoadDone(form));
-            Application.DoEvents();
+            WaitForLoad(form);
             return form;
         }
 
@@ -74,9 +73,11 @@ namespace Event_Monitor.Tests
                 .Select(row => (string)row.Cells["Message"].Value).ToArray();
         }
 
-        private static bool LoadDone(FormMain form)
+        /// <summary>Pumps messages until the form's background load has ended and its rows are bound.</summary>
+        private static void WaitForLoad(FormMain form)
         {
-            return !Field<System.ComponentModel.BackgroundWorker>(form, "_asyncFillNewTable").IsBusy;
+            PumpUntil(() => !Field<System.ComponentModel.BackgroundWorker>(form, "_asyncFillNewTable").IsBusy);
+            Application.DoEvents();
         }
 
         /// <summary>Types into a menu's text box and presses Enter there.</summary>
@@ -128,8 +129,7 @@ namespace Event_Monitor.Tests
 
             ToolStripMenuItem system = logs.Single(i => i.Text == "System");
             system.PerformClick();
-            PumpUntil(() => LoadDone(form));
-            Application.DoEvents();
+            WaitForLoad(form);
 
             Assert.Equal(new[] { system }, logs.Where(i => i.Checked));
             Assert.Equal(new[] { "from system" }, Messages(form));
@@ -243,8 +243,7 @@ namespace Event_Monitor.Tests
             Field<ToolStripSplitButton>(form, "_tButtonCancel").PerformButtonClick();
             Assert.False(Field<ToolStripSplitButton>(form, "_tButtonCancel").Visible);
             Assert.False(Field<ToolStripProgressBar>(form, "_tStripProgressBar").Visible);
-            PumpUntil(() => LoadDone(form));
-            Application.DoEvents();
+            WaitForLoad(form);
 
             string[] rows = Messages(form);
             Assert.Equal(entries.Take(rows.Length), rows);
@@ -275,8 +274,7 @@ namespace Event_Monitor.Tests
             EventLog.WriteEntry("svc", "network down");
             FormMain form = Start();
             Field<ToolStripMenuItem>(form, "_eLogsMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "System").PerformClick();
-            PumpUntil(() => LoadDone(form));
-            Application.DoEvents();
+            WaitForLoad(form);
             Enter(form, "_tStripFilter", "disk");
             Enter(form, "_toolStripTextBox1", "fail");
             Field<ToolStripMenuItem>(form, "alwaysOnTopToolStripMenuItem").PerformClick();
