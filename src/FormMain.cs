@@ -103,6 +103,7 @@ namespace Event_Monitor
             }
             catch (Exception ex)
             {
+                eventLog.Dispose();
                 MessageBox.Show(ex.Message);
                 return;
             }       
