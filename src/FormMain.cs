@@ -481,8 +481,9 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
             // Reset so the next load starts from an empty bar.
             this._tStripProgressBar.Value = 0;
 
-			// Sort and filter belong to the view, so both are applied again to the new one.
-			_dt = (DataTable)e.Result;
+			// Sort and filter belong to the view, so both are applied again to the new one. A load
+			// that failed has no result; the empty table bound in InitEventLog then stays.
+			_dt = (DataTable)e.Result ?? _dt;
 			 _dv = new DataView(_dt);
 			_dv.Sort = _frmSettings._sort;
 

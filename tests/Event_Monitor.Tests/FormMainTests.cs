@@ -118,6 +118,27 @@ namespace Event_Monitor.Tests
         }
 
         [Fact]
+        public void Start_ALoadThatFailsShowsTheErrorAndLeavesAnEmptyGridThatCaptures()
+        {
+            EventLog.WriteEntry("test", "disk full");
+            EventLog.WriteEntry("test", "network down");
+            // an entry file gone, as when the log is cleared during the load.
+            File.Delete(Directory.GetFiles(_store, "1.log", SearchOption.AllDirectories).Single());
+
+            FormMain form = new FormMain();
+            form.Show();
+            Form box = null;
+            PumpUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().DeclaringType == typeof(MessageBox))) != null);
+            box.Invoke((Action)box.Close);
+            WaitForLoad(form);
+
+            Assert.False(Field<ToolStripProgressBar>(form, "_tStripProgressBar").Visible);
+            Assert.Empty(Messages(form));
+            EventLog.WriteEntry("test", "captured");
+            PumpUntil(() => Messages(form).Contains("captured"));
+        }
+
+        [Fact]
         public void ChooseLog_ChecksItAloneAndReloadsTheGridFromIt()
         {
             EventLog.WriteEntry("test", "from application");
