@@ -14,6 +14,7 @@ namespace Event_Monitor
         private Properties.Settings _frmSettings = new Properties.Settings();
         private string          _strLogName;
 		private bool		 	_bTest = false;
+		private bool			_bReload = false;
 
 		private DataTable _dt;
 		private DataView	_dv;
@@ -135,8 +136,12 @@ namespace Event_Monitor
 			_dv.ListChanged += new ListChangedEventHandler(_dv_ListChanged);
 
 			ShowProgress(true);
-			// RunWorkerAsync throws if the previous load is still running.
-			_asyncFillNewTable.RunWorkerAsync(_eventLog);
+			// A load still running for the previous log is cancelled; onGetNewCompleted then starts this one.
+			_bReload = _asyncFillNewTable.IsBusy;
+			if (_bReload)
+				_asyncFillNewTable.CancelAsync();
+			else
+				_asyncFillNewTable.RunWorkerAsync(_eventLog);
 			UpdateStatusBar();
         }
 
@@ -480,6 +485,14 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
             }
             // Reset so the next load starts from an empty bar.
             this._tStripProgressBar.Value = 0;
+
+			// Cancelled because another log was chosen: its rows are dropped and that log is loaded.
+			if (_bReload)
+			{
+				_bReload = false;
+				_asyncFillNewTable.RunWorkerAsync(_eventLog);
+				return;
+			}
 
 			// Sort and filter belong to the view, so both are applied again to the new one. A load
 			// that failed has no result; the empty table bound in InitEventLog then stays.

@@ -158,6 +158,23 @@ namespace Event_Monitor.Tests
         }
 
         [Fact]
+        public void ChooseLog_WhileTheLoadRunsLoadsTheChosenLogAfterIt()
+        {
+            EventLog.WriteEntry("test", "from application");
+            EventLog.CreateEventSource("svc", "System");
+            EventLog.WriteEntry("svc", "from system");
+            FormMain form = new FormMain();
+            form.Show();
+
+            Field<ToolStripMenuItem>(form, "_eLogsMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "System").PerformClick();
+            WaitForLoad(form);
+
+            Assert.Equal(new[] { "from system" }, Messages(form));
+            Assert.EndsWith("System", form.Text);
+            Assert.False(Field<ToolStripProgressBar>(form, "_tStripProgressBar").Visible);
+        }
+
+        [Fact]
         public void Capture_AddsEntriesWhileCheckedAndNoneWhileUnchecked()
         {
             EventLog.WriteEntry("test", "before start");
