@@ -187,7 +187,7 @@ namespace Event_Monitor
             this.captureEventsToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E)));
             this.captureEventsToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
             this.captureEventsToolStripMenuItem.Text = "C&apture Events";
-            this.captureEventsToolStripMenuItem.Click += new System.EventHandler(this.OnCapureEvents);
+            this.captureEventsToolStripMenuItem.Click += new System.EventHandler(this.OnCaptureEvents);
             // 
             // optionsToolStripMenuItem
             // 

@@ -234,7 +234,7 @@ namespace Event_Monitor
         }
 
 
-        private void OnCapureEvents(object sender, EventArgs e)
+        private void OnCaptureEvents(object sender, EventArgs e)
         {
             try
             {
@@ -417,7 +417,7 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
 			try
 			{	
 				EventLog eventLog = (EventLog)e.Argument;
-				int enomEvents = eventLog.Entries.Count;
+				int numEvents = eventLog.Entries.Count;
 				float percentDone = (float)0.0;
 
 				
@@ -439,7 +439,7 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
 
 					// Fraction of rows read so far; 250 of 1000 gives 0.25, reported as 25. An
 					// empty log never enters the loop, so the zero count is never divided by.
-					percentDone = (float)(dt.Rows.Count) / enomEvents;
+					percentDone = (float)(dt.Rows.Count) / numEvents;
 					worker.ReportProgress ((int)(percentDone * 100.0));
 				}
 
