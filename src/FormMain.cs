@@ -41,7 +41,7 @@ namespace Event_Monitor
             // One menu item per log on the local machine.
             foreach (EventLog log in logs)
             {
-                ToolStripMenuItem item = new ToolStripMenuItem(log.Log.ToString());
+                ToolStripMenuItem item = new ToolStripMenuItem(log.Log);
                 item.Click += new EventHandler(iLog_Click);
                 _eLogsMenuItem.DropDown.Items.Add(item);
             }
@@ -159,7 +159,7 @@ namespace Event_Monitor
 				DataGridViewRow row = _dataGridView.Rows[i];
 
 				string searchString = _toolStripTextBox1.Text.ToLower();
-				string cellContents = (string)row.Cells["Message"].Value.ToString().ToLower() ;
+				string cellContents = row.Cells["Message"].Value.ToString().ToLower() ;
 
 				if(searchString.Length > 0 && cellContents.Contains(searchString))
 				{
@@ -193,7 +193,7 @@ namespace Event_Monitor
         protected void EventNameEventHandler(object source, EntryWrittenEventArgs e) 
         {            
             // While capture is off, nothing is queued to the UI thread.
-            if (!(_eventLog.EnableRaisingEvents == true))
+            if (!_eventLog.EnableRaisingEvents)
             {
                 return;
             }
@@ -361,7 +361,7 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
 			// match ignore case.
 			_dt.CaseSensitive = false;
 			// An empty filter text gives LIKE '%%', so no text narrows the view.
-			_dv.RowFilter =  String.Format("Message LIKE  '%{0}%'", EscapeLikeValue(_tStripFilter.Text)); ;
+			_dv.RowFilter =  String.Format("Message LIKE  '%{0}%'", EscapeLikeValue(_tStripFilter.Text));
 			UpdateStatusBar();
 		}
 
@@ -418,7 +418,7 @@ System.Diagnostics.Trace.WriteLine("OntestEvent");
 			{	
 				EventLog eventLog = (EventLog)e.Argument;
 				int numEvents = eventLog.Entries.Count;
-				float percentDone = (float)0.0;
+				float percentDone = 0.0f;
 
 				
 				DataTable dt = new DataTable();
